@@ -1,6 +1,5 @@
 using System;
 using IKVM.Attributes;
-using IKVM.Runtime;
 using javax.xml.parsers;
 using org.w3c.dom;
 using System.Runtime.CompilerServices;

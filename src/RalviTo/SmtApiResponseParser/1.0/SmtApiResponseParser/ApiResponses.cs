@@ -1,5 +1,4 @@
 using IKVM.Attributes;
-using IKVM.Runtime;
 using java.lang;
 using System;
 using System.Runtime.CompilerServices;
