@@ -140,8 +140,7 @@ namespace SmtApiResponseParser
                 string nodeID = element.getElementsByTagName("nodeID").item(0).getTextContent();
                 string phyID = element.getElementsByTagName("phyID").item(0).getTextContent();
                 string name = element.getElementsByTagName("name").item(0).getTextContent();
-                ApiResponses.ApiNode result = new ApiResponses.ApiNode(nodeID, phyID, name);
-                return result;
+                return new ApiResponses.ApiNode(nodeID, phyID, name);
             }
             if (elementType == "sensor")
             {
@@ -150,8 +149,7 @@ namespace SmtApiResponseParser
                 string input = element.getElementsByTagName("input").item(0).getTextContent();
                 string sensorTypeID = element.getElementsByTagName("sensorTypeID").item(0).getTextContent();
                 string sensorTypeName = element.getElementsByTagName("sensorTypeName").item(0).getTextContent();
-                ApiResponses.Sensor result2 = new ApiResponses.Sensor(sensorID, sensorName, input, sensorTypeID, sensorTypeName);
-                return result2;
+                return new ApiResponses.Sensor(sensorID, sensorName, input, sensorTypeID, sensorTypeName);
             }
             if (elementType == "reading")
             {
@@ -160,8 +158,7 @@ namespace SmtApiResponseParser
                 string raw = element.getElementsByTagName("raw").item(0).getTextContent();
                 string timestamp = element.getElementsByTagName("timestamp").item(0).getTextContent();
                 string engUnit = element.getElementsByTagName("engUnit").item(0).getTextContent();
-                ApiResponses.Reading result3 = new ApiResponses.Reading(dataID, readingSensorID, raw, timestamp, engUnit);
-                return result3;
+                return new ApiResponses.Reading(dataID, readingSensorID, raw, timestamp, engUnit);
             }
             return null;
         }
