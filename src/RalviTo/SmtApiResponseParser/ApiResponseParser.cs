@@ -78,8 +78,7 @@ namespace SmtApiResponseParser
                 if (item.getNodeType() == Node.__Fields.ELEMENT_NODE)
                 {
                     Element element = (Element)item;
-                    ApiResponses.ApiNode apiNode = (ApiResponses.ApiNode)parseElement(element, "node");
-                    arrayList.add(apiNode);
+                    arrayList.add(parseElement(element, "node"));
                 }
             }
             return arrayList;
@@ -99,8 +98,7 @@ namespace SmtApiResponseParser
                 if (item.getNodeType() == Node.__Fields.ELEMENT_NODE)
                 {
                     Element element = (Element)item;
-                    ApiResponses.Sensor sensor = (ApiResponses.Sensor)parseElement(element, "sensor");
-                    arrayList.add(sensor);
+                    arrayList.add(parseElement(element, "sensor"));
                 }
             }
             return arrayList;
@@ -120,8 +118,7 @@ namespace SmtApiResponseParser
                 if (item.getNodeType() == Node.__Fields.ELEMENT_NODE)
                 {
                     Element element = (Element)item;
-                    ApiResponses.Reading reading = (ApiResponses.Reading)parseElement(element, "reading");
-                    arrayList.add(reading);
+                    arrayList.add(parseElement(element, "reading"));
                 }
             }
             return arrayList;
