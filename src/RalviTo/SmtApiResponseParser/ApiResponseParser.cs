@@ -22,7 +22,7 @@ namespace SmtApiResponseParser
         }), MethodImpl(MethodImplOptions.NoInlining)]
         public virtual ArrayList parse(string apiResponse, ApiResponses.responseTypes responseType)
         {
-            ArrayList arrayList = null;
+            ArrayList result = null;
             DocumentBuilderFactory documentBuilderFactory = DocumentBuilderFactory.newInstance();
             try
             {
@@ -37,15 +37,15 @@ namespace SmtApiResponseParser
                     Document document = documentBuilder.parse(new org.xml.sax.InputSource(new java.io.ByteArrayInputStream(java.lang.String.instancehelper_getBytes(apiResponse, "utf-8"))));
                     if (responseType == ApiResponses.responseTypes.NODES)
                     {
-                        arrayList = parseNodes(document);
+                        result = parseNodes(document);
                     }
                     else if (responseType == ApiResponses.responseTypes.SENSORS)
                     {
-                        arrayList = parseSensors(document);
+                        result = parseSensors(document);
                     }
                     else if (responseType == ApiResponses.responseTypes.SENSORDATA)
                     {
-                        arrayList = parseReadings(document);
+                        result = parseReadings(document);
                     }
                 }
                 catch (org.xml.sax.SAXException e)
@@ -61,7 +61,7 @@ namespace SmtApiResponseParser
             {
                 e.printStackTrace();
             }
-            return arrayList;
+            return result;
         }
 
         [LineNumberTable(new byte[]
@@ -70,7 +70,7 @@ namespace SmtApiResponseParser
         }), MethodImpl(MethodImplOptions.NoInlining)]
         private ArrayList parseNodes(Document document)
         {
-            ArrayList arrayList = new ArrayList();
+            ArrayList nodes = new ArrayList();
             NodeList elementsByTagName = document.getElementsByTagName("node");
             for (int i = 0; i < elementsByTagName.getLength(); i++)
             {
@@ -78,10 +78,10 @@ namespace SmtApiResponseParser
                 if (item.getNodeType() == Node.__Fields.ELEMENT_NODE)
                 {
                     Element element = (Element)item;
-                    arrayList.add(parseElement(element, "node"));
+                    nodes.add(parseElement(element, "node"));
                 }
             }
-            return arrayList;
+            return nodes;
         }
 
         [LineNumberTable(new byte[]
@@ -90,7 +90,7 @@ namespace SmtApiResponseParser
         }), MethodImpl(MethodImplOptions.NoInlining)]
         private ArrayList parseSensors(Document document)
         {
-            ArrayList arrayList = new ArrayList();
+            ArrayList sensors = new ArrayList();
             NodeList elementsByTagName = document.getElementsByTagName("sensor");
             for (int i = 0; i < elementsByTagName.getLength(); i++)
             {
@@ -98,10 +98,10 @@ namespace SmtApiResponseParser
                 if (item.getNodeType() == Node.__Fields.ELEMENT_NODE)
                 {
                     Element element = (Element)item;
-                    arrayList.add(parseElement(element, "sensor"));
+                    sensors.add(parseElement(element, "sensor"));
                 }
             }
-            return arrayList;
+            return sensors;
         }
 
         [LineNumberTable(new byte[]
@@ -110,7 +110,7 @@ namespace SmtApiResponseParser
         }), MethodImpl(MethodImplOptions.NoInlining)]
         private ArrayList parseReadings(Document document)
         {
-            ArrayList arrayList = new ArrayList();
+            ArrayList readings = new ArrayList();
             NodeList elementsByTagName = document.getElementsByTagName("reading");
             for (int i = 0; i < elementsByTagName.getLength(); i++)
             {
@@ -118,10 +118,10 @@ namespace SmtApiResponseParser
                 if (item.getNodeType() == Node.__Fields.ELEMENT_NODE)
                 {
                     Element element = (Element)item;
-                    arrayList.add(parseElement(element, "reading"));
+                    readings.add(parseElement(element, "reading"));
                 }
             }
-            return arrayList;
+            return readings;
         }
 
         [LineNumberTable(new byte[]
